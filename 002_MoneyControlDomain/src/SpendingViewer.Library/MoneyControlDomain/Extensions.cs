@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using Framework.Domain;
+
+namespace MoneyControl.Domain
+{
+    [Serializable]
+    public static class Extensions
+    {
+        public static T With<T>(this List<T> list, long oid)
+            where T : DomainBase
+        {
+            return list.Find(t=> t.Oid == oid);
+        }
+
+        public static string TrimDoubleQuotes(this string data)
+        {
+            return data.Replace("\"", "");
+        }
+
+        public static decimal SafeParseToDecimal(this string data)
+        {
+            return (data != string.Empty) ? Math.Round(decimal.Parse(data), 2) : 0;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using MoneyControl.Domain;
+
+namespace MoneyControl.FormatConvertService
+{
+    interface IFormatConverter
+    {
+        List<Transaction> BinaryToTransactions(byte[] binaryData);
+        byte[] TransactionsToBinary(List<Transaction> transactions);
+    }
+}
