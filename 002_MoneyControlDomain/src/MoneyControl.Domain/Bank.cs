@@ -1,5 +1,4 @@
 using System;
-using Framework.Utilities.DomainModels;
 
 namespace MoneyControl.Domain
 {

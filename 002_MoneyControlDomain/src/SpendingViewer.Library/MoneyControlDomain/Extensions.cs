@@ -22,5 +22,20 @@ namespace MoneyControl.Domain
         {
             return (data != string.Empty) ? Math.Round(decimal.Parse(data), 2) : 0;
         }
+
+        public static DateTime ToMonth(this DateTime date)
+        {
+            return new DateTime(date.Year, date.Month, 1);
+        }
+
+        public static string ToMonthFormat(this DateTime date)
+        {
+            return date.ToString("MMM yyyy");
+        }
+
+        public static string ToYearFormat(this DateTime date)
+        {
+            return date.ToString("yyyy");
+        }
     }
 }

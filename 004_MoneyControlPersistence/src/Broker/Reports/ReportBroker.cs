@@ -7,6 +7,7 @@ using Framework.Persistence.Repository;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
+using NHibernate.Util;
 using MoneyControl.Domain;
 using System.Data.SqlClient;
 

@@ -18,7 +18,7 @@ namespace MoneyControl.Persistence.Fluent
         private static ISessionFactory Configure()
         {
             return Fluently.Configure()
-                .Database(SQLiteConfiguration.Standard
+                .Database(MsSqliteConfiguration.Standard
                               .ConnectionString(c =>
                                                       c.FromConnectionStringWithKey("ConnectionString")))
                 .Mappings(m =>

@@ -5,6 +5,36 @@ using Framework.Domain;
 namespace MoneyControl.Domain
 {
     [Serializable]
+    public class DateRange
+    {
+        private DateTime _startDate;
+        private DateTime _endDate;
+
+        public DateTime StartDate
+        {
+            get { return _startDate; }
+            set { _startDate = value; }
+        }
+
+        public DateTime EndDate
+        {
+            get { return _endDate; }
+            set { _endDate = value; }
+        }
+
+        public DateRange(DateTime startDate, DateTime endDate)
+        {
+            StartDate = startDate;
+            EndDate = endDate;
+        }
+
+        public int DaysInRange()
+        {
+            return (int)(EndDate.Date - StartDate.Date).TotalDays + 1;
+        }
+    }
+
+    [Serializable]
     public static class DateRangeProvider
     {
         public const string ALL = "All";

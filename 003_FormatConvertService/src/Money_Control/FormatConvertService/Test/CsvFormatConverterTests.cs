@@ -16,7 +16,8 @@ namespace MoneyControl.FormatConvertService
         [SetUp]
         public void SetUpCsvFormatConverterTests()
         {
-
+            MoneyControl.Tests.TestDatabase.Fresh();
+            new AccountBroker().SaveAccount(new Account("1", null, null, false, null, DateTime.Today, 0m, 0m));
         }
 
         [TearDown]

@@ -10,7 +10,7 @@ namespace MoneyControl.Persistence.Fluent.Mappings
 			Id(x => x.Oid);
 			Map(x => x.Description);
 			Map(x => x.ReportType);
-			Map(x => x.CriteriaBytes).CustomType("Binary");
+			Map(x => x.CriteriaBytes).CustomType("binary");
 			Map(x => x.ByteLength);
 		}
 	}

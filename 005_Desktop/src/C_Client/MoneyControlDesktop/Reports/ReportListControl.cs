@@ -22,27 +22,27 @@ namespace MoneyControlDesktop.Reports
         private void cmdReportByCategory_Click(object sender, EventArgs e)
         {
 
-            this.OnReportSelected(ReportTypes.CategoryBreakDown);
+            this.OnReportSelected(ReportTypes.Category);
         }
 
         private void cmdReportByPayee_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.PayeeBreakDown);
+            this.OnReportSelected(ReportTypes.Payee);
         }
 
         private void cmdReportByMonth_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByMonth);
+            this.OnReportSelected(ReportTypes.Month);
         }
 
         private void cmdReportByTransactions_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByTransaction);
+            this.OnReportSelected(ReportTypes.Transactions);
         }
 
         private void cmdReportByBudget_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByBudget);
+            this.OnReportSelected(ReportTypes.Budget);
         }
 
         private void lnkReport_MouseEnter(object sender, EventArgs e)
@@ -59,29 +59,29 @@ namespace MoneyControlDesktop.Reports
 
         private void lnkViewByCategoryOverMonths_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByCategoryOverMonths);
+            this.OnReportSelected(ReportTypes.CategoryOverMonths);
 
         }
 
         private void lnkViewByCategoryOverYears_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByCategoryOverYears);
+            this.OnReportSelected(ReportTypes.CategoryOverYears);
         }
 
         private void lnkViewByPayees_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.PayeeBreakDown);
+            this.OnReportSelected(ReportTypes.Payee);
         }
 
         private void lnkViewByPayeeOverMonths_Click(object sender, EventArgs e)
 
         {
-            this.OnReportSelected(ReportTypes.ByPayeeOverMonths);
+            this.OnReportSelected(ReportTypes.PayeeOverMonths);
         }
 
         private void lnkViewByPayeesOverYears_Click(object sender, EventArgs e)
         {
-            this.OnReportSelected(ReportTypes.ByPayeeOverYears);
+            this.OnReportSelected(ReportTypes.PayeeOverYears);
         }
         #endregion
 

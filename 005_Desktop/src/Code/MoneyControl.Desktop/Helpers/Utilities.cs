@@ -52,7 +52,7 @@ namespace MoneyControlDesktop {
 
             var table = model.Tables[0].Clone();
 
-            var sortExpression = string.Format(SORT_FORMAT, sortDescription.Property, sortDescription.SortOrder == DomainSortOrder.Asc ? "Asc" : "Desc");
+            var sortExpression = string.Format(SORT_FORMAT, sortDescription.Property, sortDescription.SortOrder == DomainSortOrder.Ascending ? "Asc" : "Desc");
 
             var newRows = model.Tables[0].Select(String.Empty, sortExpression);
 
@@ -75,7 +75,7 @@ namespace MoneyControlDesktop {
             }
 
             DataGridViewColumn dcol = gridView.Columns[sortDescription.Property];
-            dcol.HeaderCell.SortGlyphDirection = sortDescription.SortOrder == DomainSortOrder.Asc ? SortOrder.Ascending : SortOrder.Descending;
+            dcol.HeaderCell.SortGlyphDirection = sortDescription.SortOrder == DomainSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
         }
 
         public static bool ColumnHasMoneyValue(DataGridViewColumn column) {

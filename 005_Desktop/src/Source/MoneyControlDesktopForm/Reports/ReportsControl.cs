@@ -271,7 +271,7 @@ namespace MoneyControlDesktop.Reports
         private void DisplayReportControl()
         {
             UserControl control = ReportControlMap[SessionHandler.Report.ReportType];
-            if (SessionHandler.Report.ReportType == ReportTypes.TransactionReport)
+            if (SessionHandler.Report.ReportType == ReportTypes.Transactions)
             {
                 DisplayTransactionList();
             }
@@ -471,15 +471,15 @@ namespace MoneyControlDesktop.Reports
         private void BuildReportControlMap()
         {
             ReportControlMap = new Dictionary<ReportTypes, UserControl>();
-            ReportControlMap.Add(ReportTypes.ReportByCategory, ReportByCategory);
-            ReportControlMap.Add(ReportTypes.ReportByMonth, ReportByMonth);
-            ReportControlMap.Add(ReportTypes.ReportByPayee, ReportByPayee);
-            ReportControlMap.Add(ReportTypes.ReportByBudget, ReportByBudget);
-            ReportControlMap.Add(ReportTypes.TransactionReport, TransactionList);
-            ReportControlMap.Add(ReportTypes.ReportByCategoryOverMonth, ReportByCategoryOverMonth);
-            ReportControlMap.Add(ReportTypes.ReportByCategoryOverYear, ReportByCategoryOverYear);
-            ReportControlMap.Add(ReportTypes.ReportByPayeeOverMonth, ReportByPayeeOverMonth);
-            ReportControlMap.Add(ReportTypes.ReportByPayeeOverYear, ReportByPayeeOverYear);
+            ReportControlMap.Add(ReportTypes.Category, ReportByCategory);
+            ReportControlMap.Add(ReportTypes.Month, ReportByMonth);
+            ReportControlMap.Add(ReportTypes.Payee, ReportByPayee);
+            ReportControlMap.Add(ReportTypes.Budget, ReportByBudget);
+            ReportControlMap.Add(ReportTypes.Transactions, TransactionList);
+            ReportControlMap.Add(ReportTypes.CategoryOverMonths, ReportByCategoryOverMonth);
+            ReportControlMap.Add(ReportTypes.CategoryOverYears, ReportByCategoryOverYear);
+            ReportControlMap.Add(ReportTypes.PayeeOverMonths, ReportByPayeeOverMonth);
+            ReportControlMap.Add(ReportTypes.PayeeOverYears, ReportByPayeeOverYear);
         }
 
         private void DefaultCriteriaFor(ReportTypes type)
@@ -489,39 +489,39 @@ namespace MoneyControlDesktop.Reports
 
             switch (type)
             {
-                case ReportTypes.TransactionReport:
+                case ReportTypes.Transactions:
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Current Month";
                     break;
-                case ReportTypes.ReportByBudget:
+                case ReportTypes.Budget:
                     dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Current Month";
                     break;
-                case ReportTypes.ReportByCategoryOverMonth:
+                case ReportTypes.CategoryOverMonths:
                     dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Three Months";
                     break;
-                case ReportTypes.ReportByCategoryOverYear:
+                case ReportTypes.CategoryOverYears:
                     dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "3 Years";
                     break;
-                case ReportTypes.ReportByMonth:
+                case ReportTypes.Month:
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Three Months";
                     break;
-                case ReportTypes.ReportByPayee:
+                case ReportTypes.Payee:
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Current Month";
                     break;
-                case ReportTypes.ReportByPayeeOverMonth:
+                case ReportTypes.PayeeOverMonths:
                     dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "Three Months";
                     break;
-                case ReportTypes.ReportByPayeeOverYear:
+                case ReportTypes.PayeeOverYears:
                     dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
                     cbDateRanges.DataSource = dateRanges;
                     cbDateRanges.SelectedValue = "3 Years";
