@@ -74,6 +74,7 @@ namespace MoneyControl.Domain
         }
     }
 
+    [Serializable]
     public class PartyAddress : DomainBase
     {
         #region Private Variables

@@ -355,6 +355,7 @@ namespace MoneyControlDesktop.Reports
                     : DateRangeProvider.DateRanges[cbDateRanges.SelectedValue.ToString()];
             dtpFromDate.Text = range.StartDate.ToShortDateString();
             dtpToDate.Text = range.EndDate.ToShortDateString();
+            criteria.DateRangeDescription = cbDateRanges.SelectedValue.ToString();
             criteria.DateRange = range;
 
             if (criteria.Accounts.Count == 0)
