@@ -24,6 +24,20 @@ namespace MoneyControl.Persistence
             Execute(() => 
                         UnitOfWork.Current.CurrentSession.SaveOrUpdate(bank));
         }
+
+        /// <summary>
+        /// Removes the bank; the accounts it held are kept, with no bank
+        /// </summary>
+        public void RemoveBank(Bank bank)
+        {
+            Execute(() =>
+            {
+                foreach (Account account in UnitOfWork.Current.CurrentSession.Query<Account>().Where(a => a.Bank == bank))
+                    account.Bank = null;
+                UnitOfWork.Current.CurrentSession.Delete(bank);
+            });
+        }
+
         public BankBroker() : this(true)
         {
         }

@@ -66,7 +66,6 @@ namespace MoneyControlDesktop
             this.cmdDeleteBank.TabIndex = 3;
             this.cmdDeleteBank.Text = "&Remove Bank";
             this.cmdDeleteBank.UseVisualStyleBackColor = false;
-            this.cmdDeleteBank.Visible = false;
             this.cmdDeleteBank.Click += new System.EventHandler(this.cmdDeleteBank_Click);
             // 
             // cmdEditBank
@@ -193,6 +192,7 @@ namespace MoneyControlDesktop
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.NullValue = null;
             this.BankName.DefaultCellStyle = dataGridViewCellStyle3;
+            this.BankName.DataPropertyName = "Name";
             this.BankName.HeaderText = "Bank Name";
             this.BankName.Name = "BankName";
             this.BankName.ReadOnly = true;
@@ -205,14 +205,16 @@ namespace MoneyControlDesktop
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
             this.ContactNumber.DefaultCellStyle = dataGridViewCellStyle4;
-            this.ContactNumber.HeaderText = "Contact Number";
+            this.ContactNumber.DataPropertyName = "Abbreviation";
+            this.ContactNumber.HeaderText = "Abbreviation";
             this.ContactNumber.Name = "ContactNumber";
             this.ContactNumber.ReadOnly = true;
             this.ContactNumber.Width = 150;
             // 
             // ContactAddress
             // 
-            this.ContactAddress.HeaderText = "Address";
+            this.ContactAddress.DataPropertyName = "WebSite";
+            this.ContactAddress.HeaderText = "Web Site";
             this.ContactAddress.Name = "ContactAddress";
             this.ContactAddress.ReadOnly = true;
             // 

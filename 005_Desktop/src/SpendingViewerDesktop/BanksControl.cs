@@ -129,6 +129,7 @@ namespace MoneyControlDesktop
                 if (MessageBox.Show("Are you sure you want to remove selected Bank from system?", "Remove Bank Confirmation", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
                     BankBroker broker = new BankBroker();
+                    broker.RemoveBank(bank);
                     RefreshControl();
                 }
             }
@@ -165,8 +166,8 @@ namespace MoneyControlDesktop
             SortColumnsMap = new Dictionary<int, string>()
             {
                 {0, "Name"},
-                {1, "ContactNumber"},
-                {2, "AddressText"}
+                {1, "Abbreviation"},
+                {2, "WebSite"}
             };
         }
 
