@@ -361,7 +361,7 @@ namespace MoneyControl.Domain
                     }
                     else
                     {
-                        return null;
+                        return i_Category;
                     }
                 }
             }

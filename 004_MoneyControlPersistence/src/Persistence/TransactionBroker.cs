@@ -51,6 +51,9 @@ namespace MoneyControl.Persistence {
 			transactions = UnitOfWork.Current.CurrentSession.Query<Transaction>()
 				.Where(t => t.TransactionDate >= criteria.DateRange.StartDate && t.TransactionDate <= criteria.DateRange.EndDate);
 
+			if(criteria.SubDateRange != null)
+				transactions = transactions.Where(t => t.TransactionDate >= criteria.SubDateRange.StartDate && t.TransactionDate <= criteria.SubDateRange.EndDate);
+
 			if(criteria.Accounts.Count > 0)
 				transactions = transactions.Where(t => criteria.Accounts.Contains(t.Account));
 			

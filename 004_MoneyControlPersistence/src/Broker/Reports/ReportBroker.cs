@@ -36,6 +36,7 @@ namespace MoneyControl.Persistence
 
         private const string MONTH_YEAR_FORMAT = "MMM yyyy";
         private const string YEAR_FORMAT = "MMM yyyy";
+        private const string NO_PAYEE_NAME = "(No Payee)";
 
         private const string CACHE_KEY_ALL_FAVORITE_REPORTS = "ReportBroker.AllFavoriteReports";
 
@@ -126,12 +127,14 @@ namespace MoneyControl.Persistence
 
             var categories = new CategoryBroker().AllCategoriesWithBudget().ToList();
             categories = categories.Where(c => !transactions.Any(t => t.Category == c)).ToList();
+            if (criteria.Categories.Count > 0)
+                categories = categories.Where(c => criteria.Categories.Contains(c.Parent ?? c)).ToList();
 
             var query = from t in transactions
                         group t by t.Category;
            
                                                   
-            var totalDays = Math.Ceiling(1d * criteria.DateRange.DaysInRange() / 30d) * 30d;
+            var totalDays = Math.Ceiling(1d * criteria.DateRange.DaysInRange() / 31d) * 30d;
 
            var query1 = query.Select(g => new
                                        {
@@ -242,7 +245,7 @@ namespace MoneyControl.Persistence
             var categories = criteria.ParentCategory == null
                 ? transactions.GroupBy(t => new DomainForEquality<Category>(t.Category.Parent ?? t.Category))
                 : transactions.GroupBy(t => new DomainForEquality<Category>(t.Category));
-            var dates = transactions.GroupBy(groupByFunc);
+            var dates = transactions.OrderBy(t => t.TransactionDate).GroupBy(groupByFunc);
 
             DataTable table = new DataTable();
             table.Columns.Add("OID", typeof(long));
@@ -295,7 +298,7 @@ namespace MoneyControl.Persistence
         private DataSet DataSetForReportByPayeesOverTime(List<Transaction> transactions, ReportCriteria criteria, Func<Transaction, string> groupByFunc)
         {
             var payees = transactions.GroupBy(t => t.Payee);
-            var dates = transactions.GroupBy(groupByFunc);
+            var dates = transactions.OrderBy(t => t.TransactionDate).GroupBy(groupByFunc);
 
             DataTable table = new DataTable();
             table.Columns.Add("OID", typeof(long));
@@ -311,7 +314,8 @@ namespace MoneyControl.Persistence
             payees.ForEach(g =>
             {
                 var row = table.NewRow();
-                row["Name"] = g.Key.Name;
+                row["OID"] = g.Key == null ? 0 : g.Key.Oid;
+                row["Name"] = g.Key == null ? NO_PAYEE_NAME : g.Key.Name;
 
                 g.GroupBy(groupByFunc)
                  .ForEach(igr =>
@@ -352,8 +356,8 @@ namespace MoneyControl.Persistence
 
             var rawData = byPayee.Select(g => new
                                                 {
-                                                    Name = g.Key.Name,
-                                                    Oid = g.Key.Oid,
+                                                    Name = g.Key == null ? NO_PAYEE_NAME : g.Key.Name,
+                                                    Oid = g.Key == null ? 0 : g.Key.Oid,
                                                     TranCount = g.Count(),
                                                     Expense = g.Sum(v => v.Expense),
                                                     Income = g.Sum(v => v.Income)

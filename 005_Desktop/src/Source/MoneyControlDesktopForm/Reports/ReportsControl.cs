@@ -157,6 +157,9 @@ namespace MoneyControlDesktop.Reports
 
         private void ReportBySubCategoryOverYear_CategorySelectedEvent(Category selectedCategory)
         {
+            SessionHandler.Navigation.Push(ReportBySubCategoryOverYear);
+            SessionHandler.Report.Criteria.SubCategory = selectedCategory;
+            DisplayTransactionList();
         }
 
         private void ReportByCategoryOverYear_CategorySelectedEvent(Category selectedCategory)
