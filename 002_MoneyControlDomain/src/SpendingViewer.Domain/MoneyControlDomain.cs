@@ -362,7 +362,7 @@ namespace MoneyControl.Domain
                     }
                     else
                     {
-                        return null;
+                        return i_Category;
                     }
                 }
             }
