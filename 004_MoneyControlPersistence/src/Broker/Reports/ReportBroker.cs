@@ -134,7 +134,7 @@ namespace MoneyControl.Persistence
                         group t by t.Category;
            
                                                   
-            var totalDays = Math.Ceiling(1d * criteria.DateRange.DaysInRange() / 31d) * 30d;
+            var totalDays = Math.Ceiling(1d * criteria.DateRange.DaysInRange() / 30d) * 30d;
 
            var query1 = query.Select(g => new
                                        {

@@ -30,7 +30,7 @@ namespace MoneyControl.Domain
 
         public int DaysInRange()
         {
-            return (int)(EndDate.Date - StartDate.Date).TotalDays + 1;
+            return (int)(EndDate.Date - StartDate.Date).TotalDays;
         }
     }
 
