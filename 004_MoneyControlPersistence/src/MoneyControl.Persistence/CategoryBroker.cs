@@ -102,6 +102,7 @@ namespace MoneyControl.Persistence
         {
             Execute(() =>
             {
+                foreach (Category subCategory in category.SubCategories) new CategoryBroker(false).RemoveCategory(subCategory);
                 var transactionBroker = new TransactionBroker(false);
                 List<Transaction> transactions = transactionBroker.TransactionsFor(category);
                 var categoryBroker = new CategoryBroker(false);

@@ -40,7 +40,8 @@ namespace MoneyControl.Persistence
 
         public Payee SavePayeeAndUpdateUnassignedTrans(Payee payee)
         {
-            Save(payee);
+            Execute(() => {
+            new PayeeBroker(false).Save(payee);
             if (payee.CategoryChangedFromUnAssigned())
             {
                 var tranBroker = new TransactionBroker(false);
@@ -48,6 +49,7 @@ namespace MoneyControl.Persistence
                 unassigned.ForEach(t=>t.SetCategory(payee.Category));
                 unassigned.ForEach(tranBroker.Save);
             }
+            });
             return payee;
         }
 

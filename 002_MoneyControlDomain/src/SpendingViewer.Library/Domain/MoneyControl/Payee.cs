@@ -16,7 +16,7 @@ namespace MoneyControl.Domain
 
         public virtual bool CategoryChangedFromUnAssigned()
         {
-            return Oid > 0 && oldCategory == null && this.Category != null;
+            return Oid > 0 && (oldCategory == null || oldCategory.IsReserved()) && this.Category != null;
         }
 
         //API's
