@@ -9,7 +9,6 @@ namespace MoneyControlDesktop
         {
             button.FlatStyle = FlatStyle.Flat;
             button.FlatAppearance.BorderColor = Color.Gray;
-            button.BackColor = Color.FromArgb(230, 230, 230);
             button.Cursor = Cursors.Hand;
         }
 
