@@ -27,11 +27,6 @@ namespace Framework.Domain
             set { _isActive = value; }
         }
 
-        public override string DisplayString
-        {
-            get { return Description; }
-        }
-
         public ReferenceValue()
         {
         }

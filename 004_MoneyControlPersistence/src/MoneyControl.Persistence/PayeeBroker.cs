@@ -40,15 +40,16 @@ namespace MoneyControl.Persistence
 
         public Payee SavePayeeAndUpdateUnassignedTrans(Payee payee)
         {
-            Execute(() => {
-            new PayeeBroker(false).Save(payee);
-            if (payee.CategoryChangedFromUnAssigned())
+            Execute(() =>
             {
-                var tranBroker = new TransactionBroker(false);
-                var unassigned = new TransactionBroker(false).UnAssignedTransactionsSimilarTo(payee);
-                unassigned.ForEach(t=>t.SetCategory(payee.Category));
-                unassigned.ForEach(tranBroker.Save);
-            }
+                new PayeeBroker(false).Save(payee);
+                if (payee.CategoryChangedFromUnAssigned())
+                {
+                    var tranBroker = new TransactionBroker(false);
+                    var unassigned = new TransactionBroker(false).UnAssignedTransactionsSimilarTo(payee);
+                    unassigned.ForEach(t=>t.SetCategory(payee.Category));
+                    unassigned.ForEach(tranBroker.Save);
+                }
             });
             return payee;
         }

@@ -39,6 +39,12 @@ namespace MoneyControlDesktop
             SetEnabled(entityType, type, false);
         }
 
+        public void ToggleEditRemoveCommandsFor(CommandEntityType entityType, bool enabled)
+        {
+            SetEnabled(entityType, CommandType.Edit, enabled);
+            SetEnabled(entityType, CommandType.Delete, enabled);
+        }
+
         public void DisableEditRemoveCommands()
         {
             _commands.FindAll(c => c.Type != CommandType.AddNew).ForEach(c => c.Enabled = false);

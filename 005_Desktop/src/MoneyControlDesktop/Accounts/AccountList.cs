@@ -80,17 +80,7 @@ namespace MoneyControlDesktop
 
         private void ToggleEditRemoveCommands()
         {
-            CommandManager commands = SessionHandler.CommandManager;
-            if (dgvAccounts.SelectedRows.Count > 0)
-            {
-                commands.EnableCommandFor(CommandEntityType.Account, CommandType.Edit);
-                commands.EnableCommandFor(CommandEntityType.Account, CommandType.Delete);
-            }
-            else
-            {
-                commands.DisableCommandFor(CommandEntityType.Account, CommandType.Edit);
-                commands.DisableCommandFor(CommandEntityType.Account, CommandType.Delete);
-            }
+            SessionHandler.CommandManager.ToggleEditRemoveCommandsFor(CommandEntityType.Account, dgvAccounts.SelectedRows.Count > 0);
         }
 
         private void dgvAccounts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

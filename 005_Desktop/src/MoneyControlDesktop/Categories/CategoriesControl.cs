@@ -92,16 +92,7 @@ namespace MoneyControlDesktop
 
         private void ToggleEditRemoveCommands()
         {
-            if (SelectedCategory() != null)
-            {
-                SessionHandler.CommandManager.EnableCommandFor(CommandEntityType.Category, CommandType.Edit);
-                SessionHandler.CommandManager.EnableCommandFor(CommandEntityType.Category, CommandType.Delete);
-            }
-            else
-            {
-                SessionHandler.CommandManager.DisableCommandFor(CommandEntityType.Category, CommandType.Edit);
-                SessionHandler.CommandManager.DisableCommandFor(CommandEntityType.Category, CommandType.Delete);
-            }
+            SessionHandler.CommandManager.ToggleEditRemoveCommandsFor(CommandEntityType.Category, SelectedCategory() != null);
         }
 
         private Category SelectedCategory()

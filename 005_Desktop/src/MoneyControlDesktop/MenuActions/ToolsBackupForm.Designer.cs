@@ -74,7 +74,7 @@ namespace MoneyControlDesktop.MenuActions
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lblPath;
+        protected System.Windows.Forms.Label lblPath;
         private System.Windows.Forms.TextBox txtPath;
         private System.Windows.Forms.Button cmdBrowse;
         private System.Windows.Forms.Button cmdOK;

@@ -28,9 +28,27 @@ namespace MoneyControlDesktop.MenuActions
             File.Copy(DatabaseFile, file, true);
         }
 
+        /// <summary>
+        /// The dialog that picks the file
+        /// </summary>
+        protected virtual FileDialog NewFileDialog()
+        {
+            return new SaveFileDialog();
+        }
+
+        /// <summary>
+        /// Does the form's work with the chosen file; an ArgumentException says what is wrong with the choice
+        /// </summary>
+        protected virtual void Run(string file)
+        {
+            if (file.Length == 0)
+                throw new ArgumentException("Please choose the file to back up to.");
+            BackupTo(file);
+        }
+
         private void cmdBrowse_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog())
+            using (FileDialog dialog = NewFileDialog())
             {
                 dialog.Filter = "Backup files (*.bak)|*.bak|All files (*.*)|*.*";
                 dialog.FileName = txtPath.Text;
@@ -41,18 +59,18 @@ namespace MoneyControlDesktop.MenuActions
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
-            if (txtPath.Text.Trim().Length == 0)
-            {
-                MessageBox.Show("Please choose the file to back up to.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             try
             {
-                BackupTo(txtPath.Text.Trim());
+                Run(txtPath.Text.Trim());
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             catch (Exception ex)
             {
-                MessageBox.Show("The backup failed: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("The " + Text.ToLower() + " failed: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             DialogResult = DialogResult.OK;

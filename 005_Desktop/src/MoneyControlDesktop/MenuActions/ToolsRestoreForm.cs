@@ -8,46 +8,30 @@ namespace MoneyControlDesktop.MenuActions
     /// <summary>
     /// Tools -> Restore: puts a chosen backup in place of the database; OK tells the caller to reload
     /// </summary>
-    public partial class ToolsRestoreForm : Form
+    public class ToolsRestoreForm : ToolsBackupForm
     {
         public ToolsRestoreForm()
         {
-            InitializeComponent();
+            Text = "Restore";
+            lblPath.Text = "Restore the database from this backup (the current data is replaced):";
         }
 
         public static void RestoreFrom(string file)
         {
             UnitOfWork.Current.Dispose();
-            File.Copy(file, ToolsBackupForm.DatabaseFile, true);
+            File.Copy(file, DatabaseFile, true);
         }
 
-        private void cmdBrowse_Click(object sender, EventArgs e)
+        protected override FileDialog NewFileDialog()
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Filter = "Backup files (*.bak)|*.bak|All files (*.*)|*.*";
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                    txtPath.Text = dialog.FileName;
-            }
+            return new OpenFileDialog();
         }
 
-        private void cmdOK_Click(object sender, EventArgs e)
+        protected override void Run(string file)
         {
-            if (!File.Exists(txtPath.Text.Trim()))
-            {
-                MessageBox.Show("Please choose an existing backup file.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            try
-            {
-                RestoreFrom(txtPath.Text.Trim());
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("The restore failed: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            DialogResult = DialogResult.OK;
+            if (!File.Exists(file))
+                throw new ArgumentException("Please choose an existing backup file.");
+            RestoreFrom(file);
         }
     }
 }

@@ -82,16 +82,7 @@ namespace MoneyControlDesktop
 
         private void ToggleEditRemoveCommands()
         {
-            if (SelectedPayee() != null)
-            {
-                SessionHandler.CommandManager.EnableCommandFor(CommandEntityType.Payee, CommandType.Edit);
-                SessionHandler.CommandManager.EnableCommandFor(CommandEntityType.Payee, CommandType.Delete);
-            }
-            else
-            {
-                SessionHandler.CommandManager.DisableCommandFor(CommandEntityType.Payee, CommandType.Edit);
-                SessionHandler.CommandManager.DisableCommandFor(CommandEntityType.Payee, CommandType.Delete);
-            }
+            SessionHandler.CommandManager.ToggleEditRemoveCommandsFor(CommandEntityType.Payee, SelectedPayee() != null);
         }
 
         private Payee SelectedPayee()
