@@ -83,6 +83,25 @@ namespace MoneyControl.Tests
                 "a second import of the same file adds nothing");
         }
 
+        // one session from posting to removal, as the program keeps it
+        [Test]
+        public void RemovedAccountTakesTheTransactionsPostedAndImportedInTheSameRun()
+        {
+            Account removed = NewAccount("111-A", 0m);
+            Account kept = NewAccount("222-B", 10m);
+            Transaction posted = Transaction.New(removed);
+            posted.Amount = -30m;
+            new TransactionBroker().SaveTransactionFor(removed, posted);
+            AccountTransactions.ImportFile(removed, Path.Combine(TestContext.CurrentContext.TestDirectory, "Transactions.qif"), false);
+            AccountTransactions.ImportFile(kept, Path.Combine(TestContext.CurrentContext.TestDirectory, "Transactions.csv"), false);
+
+            new AccountBroker().RemoveAccount(removed);
+
+            Assert.IsNull(new AccountBroker().AccountWith(removed.Oid));
+            Assert.IsEmpty(new TransactionBroker().TransactionsFor(removed, DateRangeProvider.DateRanges[DateRangeProvider.ALL]));
+            Assert.AreEqual(1415.80m, Reread(kept).Balance);
+        }
+
         private static Account NewAccount(string number, decimal initialBalance)
         {
             var bank = new Bank("First Bank", null, null, null, null);

@@ -105,6 +105,46 @@ namespace MoneyControl.Tests
             Assert.AreEqual(2, new TransactionBroker().TransactionsFor(new CategoryBroker().CategoryWith(groceries.Oid)).Count);
         }
 
+        // one session from posting to removal, as the program keeps it: a transaction saved again counts its amount once
+        [Test]
+        public void J5_J6_SavingTransactionsAgainInOneRunKeepsTheBalance()
+        {
+            Category tools = NewCategory("Tools", null);
+            Import("HARDWARE", -20m, 10);
+            Import("HARDWARE", -12m, 11);
+            var posted = new Transaction { Payee = new PayeeBroker().PayeeMatching("HARDWARE"), TransactionDate = new DateTime(2026, 1, 12) };
+            posted.SetCategory(tools);
+            posted.Amount = -8m;
+            new TransactionBroker().SaveTransactionFor(account, posted);
+            Assert.AreEqual(-40m, account.Balance, "a post for the payee moves the balance by its own amount only");
+            Assert.AreEqual(3, new TransactionBroker().TransactionsFor(tools).Count);
+
+            posted.Amount = -10m;
+            new TransactionBroker().Save(posted);
+            posted.Amount = -15m;
+            new TransactionBroker().Save(posted);
+            Assert.AreEqual(-47m, account.Balance, "each edit moves the balance by its difference");
+
+            new PayeeBroker().RemovePayee(posted.Payee);
+            Assert.AreEqual(-47m, account.Balance);
+            Import("GARDEN", -5m, 13);
+            new CategoryBroker().RemoveCategory(tools);
+            Assert.AreEqual(-52m, account.Balance);
+            Assert.AreEqual(4, new TransactionBroker().TransactionsFor(new CategoryBroker().UnAssingedCategory()).Count);
+        }
+
+        [Test]
+        public void J6_RemovedPayeeLeavesTheCategoryItGaveInOneRun()
+        {
+            Transaction shop = Import("SHOP B", -7m, 10);
+            Category food = NewCategory("Food", null);
+            Assign(shop.Payee, food);
+            new PayeeBroker().RemovePayee(shop.Payee);
+            Reload();
+
+            Assert.AreEqual(food.Oid, new TransactionBroker().TransactionWith(shop.Oid).Category.Oid);
+        }
+
         [Test]
         public void J6_RemovedPayeeLeavesItsTransactionsWithTheirAmounts()
         {

@@ -318,6 +318,12 @@ namespace MoneyControl.Domain
             protected set { _oldAmount = value; }
         }
 
+        //The changed amount is now in the account's balance
+        public virtual void AmountSaved()
+        {
+            AmountChanged = false;
+        }
+
         public virtual Account Account
         {
             get { return _account; }

@@ -33,7 +33,12 @@ namespace MoneyControl.Persistence
         public void RemoveAccount(Account account)
         {
             Execute(() =>
-                UnitOfWork.Current.CurrentSession.Delete(account));
+            {
+                // transactions posted in this run are not in account.Transactions, so the cascade misses them
+                var transactionBroker = new TransactionBroker(false);
+                UnitOfWork.Current.CurrentSession.Query<Transaction>().Where(t => t.Account == account).ToList().ForEach(transactionBroker.Delete);
+                UnitOfWork.Current.CurrentSession.Delete(account);
+            });
         }
 
         public AccountBroker() : base()

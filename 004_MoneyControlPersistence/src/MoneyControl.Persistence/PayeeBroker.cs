@@ -74,6 +74,7 @@ namespace MoneyControl.Persistence
                 List<Transaction> trans = tranBroker.TransactionsFor(payee);
                 trans.ForEach(t=>
                                   {
+                                      t.SetCategory(t.Category);
                                       t.Payee = null;
                                       tranBroker.Save(t);
                                   });

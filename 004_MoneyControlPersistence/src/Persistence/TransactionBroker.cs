@@ -129,6 +129,7 @@ namespace MoneyControl.Persistence {
 						UnitOfWork.Current.CurrentSession.Save(transaction);
 					}
 				}
+				transaction.AmountSaved();
 			});
 		}		
 		
