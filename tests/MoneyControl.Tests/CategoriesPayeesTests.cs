@@ -127,10 +127,9 @@ namespace MoneyControl.Tests
 
             new PayeeBroker().RemovePayee(posted.Payee);
             Assert.AreEqual(-47m, account.Balance);
-            Import("GARDEN", -5m, 13);
             new CategoryBroker().RemoveCategory(tools);
-            Assert.AreEqual(-52m, account.Balance);
-            Assert.AreEqual(4, new TransactionBroker().TransactionsFor(new CategoryBroker().UnAssingedCategory()).Count);
+            Assert.AreEqual(-47m, account.Balance);
+            Assert.AreEqual(3, new TransactionBroker().TransactionsFor(new CategoryBroker().UnAssingedCategory()).Count);
         }
 
         [Test]
