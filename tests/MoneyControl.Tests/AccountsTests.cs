@@ -66,7 +66,7 @@ namespace MoneyControl.Tests
             Assert.IsNull(new TransactionBroker().TransactionWith(posted.Oid));
         }
 
-        [TestCase("Transactions.csv", false, 3, 1405.80)]
+        [TestCase("Transactions.csv", false, 4, 1395.80)]
         [TestCase("AceMoney.csv", true, 2, 774.50)]
         [TestCase("Transactions.qif", false, 2, 187.66)]
         [TestCase("Transactions.qfx", false, 2, -69.99)]
@@ -81,6 +81,9 @@ namespace MoneyControl.Tests
             Assert.AreEqual(total, account.Balance);
             Assert.AreEqual(count, new TransactionBroker().TransactionDataSetFor(account, DateRangeProvider.DateRanges[DateRangeProvider.ALL]).Tables[0].Rows.Count,
                 "a second import of the same file adds nothing");
+            Account other = NewAccount("222-B", 0m);
+            AccountTransactions.ImportFile(other, path, aceMoneyCsv);
+            Assert.AreEqual(total, Reread(other).Balance, "the same file in another account is no duplicate");
         }
 
         // one session from posting to removal, as the program keeps it
@@ -99,7 +102,7 @@ namespace MoneyControl.Tests
 
             Assert.IsNull(new AccountBroker().AccountWith(removed.Oid));
             Assert.IsEmpty(new TransactionBroker().TransactionsFor(removed, DateRangeProvider.DateRanges[DateRangeProvider.ALL]));
-            Assert.AreEqual(1415.80m, Reread(kept).Balance);
+            Assert.AreEqual(1405.80m, Reread(kept).Balance);
         }
 
         private static Account NewAccount(string number, decimal initialBalance)

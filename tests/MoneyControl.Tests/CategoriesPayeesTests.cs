@@ -67,6 +67,7 @@ namespace MoneyControl.Tests
             CollectionAssert.AreEquivalent(new[] { "Food->Groceries", "Food->Dining" }, saved.SubCategories.Select(c => c.DisplayString));
             Assert.AreEqual(250.5m, saved.BudgetAmount);
             Assert.AreEqual(BudgetPeriods.Quarterly, saved.BudgetPeriod);
+            Assert.AreEqual("Dining", new CategoryBroker().CategoryMatchingDisplayString("Dining").DisplayString, "a first name is matched among the top categories only");
         }
 
         [Test]

@@ -4,6 +4,8 @@ using System.Linq;
 using Framework.Persistence.Repository;
 using MoneyControl.Domain;
 using MoneyControl.Persistence;
+using MoneyControlDesktop;
+using MoneyControlDesktop.Reports;
 using NUnit.Framework;
 
 namespace MoneyControl.Tests
@@ -48,6 +50,11 @@ namespace MoneyControl.Tests
             Assert.AreEqual(DateRangeProvider.DateRanges[DateRangeProvider.CURRENT_YEAR].StartDate,
                             all.Find(r => r.Description == "This year").Criteria.DateRange.StartDate);
             Assert.AreEqual("Shop 2020", ((Report)back.DeepCopy()).Description);
+
+            new PayeeBroker().RemovePayee(new PayeeBroker().AllPayees().Single());
+            SessionHandler.Report = back;
+            Assert.DoesNotThrow(() => new ReportsControl().RefreshControl(), "a favourite naming a removed payee still opens");
+            SessionHandler.Report = null;
 
             new ReportBroker().RemoveFavoriteReport(back);
             UnitOfWork.Current.Dispose();

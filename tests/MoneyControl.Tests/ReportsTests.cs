@@ -116,6 +116,10 @@ namespace MoneyControl.Tests
             foreach (var report in reports)
                 Assert.AreEqual(0, report(criteria).Tables[0].Rows.Count);
             Assert.IsTrue(broker.ReportByBudgetFor(criteria).Tables[0].Rows.Cast<DataRow>().All(r => (decimal)r["Actual"] == 0));
+
+            DateRange week = DateRangeProvider.DateRanges[DateRangeProvider.CURRENT_WEEK], lastWeek = DateRangeProvider.DateRanges[DateRangeProvider.LAST_WEEK];
+            Assert.AreEqual(6, week.DaysInRange(), "a week is seven days");
+            Assert.AreEqual(week.StartDate.AddDays(-1), lastWeek.EndDate, "last week ends the day before this week starts");
         }
 
         private static ReportCriteria Range(string from, string to)

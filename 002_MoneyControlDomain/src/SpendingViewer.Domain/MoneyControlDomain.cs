@@ -273,10 +273,11 @@ namespace MoneyControl.Domain
             List<Account> accounts, List<Category> categories, List<Payee> payees,
             Category parentCategory, Category subCategory,DateRange subDateRange)
         {
-            this.DateRange  = range;
+            this.i_DateRange = range;
             this.Accounts   = accounts;
             this.Categories = categories;
             this.Payees     = payees;
+            this.ParentCategory = parentCategory;
             this.SubCategory = subCategory;
             this.SubDateRange = subDateRange;
         }
@@ -376,7 +377,7 @@ namespace MoneyControl.Domain
             {
                 if (this.Payee != null)
                 {
-                    if (this.Payee.Category.Name == Category.UN_ASSIGNED_CATEGORY_NAME)
+                    if (this.Payee.Category != null && this.Payee.Category.Name == Category.UN_ASSIGNED_CATEGORY_NAME)
                     {
                         this.Payee.SetCategory(value);
                     }

@@ -39,6 +39,8 @@ namespace MoneyControl.Persistence
             IQueryable<Category> query=UnitOfWork.Current.CurrentSession.Query<Category>().Where(c=>c.Name.ToLower()==name.ToLower());
             if (parent != null)
                 query = query.Where(c=>c.Parent==parent);
+            else
+                query = query.Where(c=>c.Parent==null);
             return query.FirstOrDefault();
         }
 

@@ -178,7 +178,7 @@ namespace MoneyControl.Persistence {
 			return UnitOfWork.Current.CurrentSession.Query<Transaction>()
 				.FirstOrDefault(t => t.TransactionDate == transaction.TransactionDate 
 					&& t.Expense == transaction.Expense && t.Income == transaction.Income
-					&& t.Payee == transaction.Payee);
+					&& t.Payee == transaction.Payee && t.Account == transaction.Account);
 		}
 	}
 }

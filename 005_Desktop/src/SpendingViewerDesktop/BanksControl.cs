@@ -70,7 +70,7 @@ namespace MoneyControlDesktop
             if (DisplayEditBankFor(bank))
             {
                 BindGrid();
-                dgvBanks.Rows[e.RowIndex].Selected = true;
+                dgvBanks.Rows[Model.IndexOf(bank)].Selected = true;
             }
         }
         private void dgvBanks_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
@@ -115,7 +115,7 @@ namespace MoneyControlDesktop
                 if (DisplayEditBankFor(bank))
                 {
                     BindGrid();
-                    dgvBanks.Rows[rowIndex].Selected = true;
+                    dgvBanks.Rows[Model.IndexOf(bank)].Selected = true;
                 }
             }
         }

@@ -62,7 +62,7 @@ namespace Framework.Persistence.Repository
 
 		public bool IsInTransaction()
 		{
-			return CurrentSession != null && CurrentSession.Transaction != null;
+			return currentSession != null && currentSession.Transaction != null && currentSession.Transaction.IsActive;
 		}
 
 		public void Dispose()

@@ -20,7 +20,8 @@ namespace MoneyControl.Domain
 
         public static decimal SafeParseToDecimal(this string data)
         {
-            return (data != string.Empty) ? Math.Round(decimal.Parse(data), 2) : 0;
+            decimal value;
+            return decimal.TryParse(data, out value) ? Math.Round(value, 2) : 0;
         }
 
         public static DateTime ToMonth(this DateTime date)

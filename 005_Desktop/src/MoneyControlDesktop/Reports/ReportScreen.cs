@@ -88,7 +88,7 @@ namespace MoneyControlDesktop.Reports
 
         private void dgvReport_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (Utilities.IsFooterRow(dgvReport.Rows[e.RowIndex].Cells[nameColumn].Value.ToString()))
+            if (e.RowIndex >= 0 && Utilities.IsFooterRow(dgvReport.Rows[e.RowIndex].Cells[nameColumn].Value.ToString()))
             {
                 footerFont = footerFont ?? new Font(dgvReport.DefaultCellStyle.Font, FontStyle.Bold);
                 e.CellStyle.Font = footerFont;

@@ -114,9 +114,9 @@ namespace MoneyControl.Domain
 
             DateTime sundayPrevWeek = curWeek.AddDays(-1);
 
-            DateTime previousWeek = sundayPrevWeek.AddDays(weekRelativeIndex * 7); // Week previous/next
+            DateTime previousWeek = sundayPrevWeek.AddDays(weekRelativeIndex * 7 + 1); // Week previous/next
 
-            DateTime sundayPreviousWeek = previousWeek.AddDays(7);
+            DateTime sundayPreviousWeek = previousWeek.AddDays(6);
 
             return new DateRange(previousWeek, sundayPreviousWeek);
         }

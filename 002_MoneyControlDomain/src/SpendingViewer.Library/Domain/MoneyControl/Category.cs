@@ -135,6 +135,7 @@ namespace MoneyControl.Domain
         public Category()
             : base()
         {
+            this.PrimSubCategories = new List<Category>();
         }
         
         public Category(string name, string comments, int sortOrder, bool isActive,

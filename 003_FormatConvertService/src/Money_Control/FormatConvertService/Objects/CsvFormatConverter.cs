@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using MoneyControl.Domain;
 
 namespace MoneyControl.FormatConvertService
@@ -23,7 +24,7 @@ namespace MoneyControl.FormatConvertService
             try
             {
                 string[] 
-                    dataArray = blockData.Split(COMMA_SEPARATOR);
+                    dataArray = Regex.Split(blockData, COMMA_SEPARATOR + "(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
 
                 if (dataArray.Count() > 4)
                 {

@@ -1048,21 +1048,23 @@ namespace MoneyControlDesktop
 		#region backupToolStripMenuItem_Click
 		private void backupToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ToolsBackupForm backupDlg = new ToolsBackupForm();
-
-			backupDlg.StartPosition = FormStartPosition.CenterScreen;
-			backupDlg.ShowDialog();
+			using (ToolsBackupForm backupDlg = new ToolsBackupForm())
+			{
+				backupDlg.StartPosition = FormStartPosition.CenterScreen;
+				backupDlg.ShowDialog();
+			}
 		}
 		#endregion
 
 		#region restoreToolStripMenuItem_Click
 		private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ToolsRestoreForm restoreDlg = new ToolsRestoreForm();
-
-			restoreDlg.StartPosition = FormStartPosition.CenterScreen;
-			if (restoreDlg.ShowDialog() == DialogResult.OK)
-				ReloadApplication();
+			using (ToolsRestoreForm restoreDlg = new ToolsRestoreForm())
+			{
+				restoreDlg.StartPosition = FormStartPosition.CenterScreen;
+				if (restoreDlg.ShowDialog() == DialogResult.OK)
+					ReloadApplication();
+			}
 		}
 		#endregion
 
@@ -1072,10 +1074,11 @@ namespace MoneyControlDesktop
 			FileLicenseProvider provider = new FileLicenseProvider();
 			RuntimeRegistryLicense license = (RuntimeRegistryLicense)provider.GetLicenseForRuntime(this.GetType());
 
-			HelpRegisterForm regDlg = new HelpRegisterForm(license);
-
-			regDlg.StartPosition = FormStartPosition.CenterScreen;
-			regDlg.ShowDialog();
+			using (HelpRegisterForm regDlg = new HelpRegisterForm(license))
+			{
+				regDlg.StartPosition = FormStartPosition.CenterScreen;
+				regDlg.ShowDialog();
+			}
 		}
 		#endregion
 
@@ -1544,6 +1547,7 @@ namespace MoneyControlDesktop
 			LoadPayees();
 			LoadBanks();
 			LoadReports();
+			SelectedTab(0);
 		}
 		#endregion
 
@@ -1553,9 +1557,8 @@ namespace MoneyControlDesktop
 		private void DrawGradientOn(Control control, Graphics graphics, Color fromColor, Color toColor, LinearGradientMode mode)
 		{
 			Rectangle rectangle = new Rectangle(0, 0, control.Width, control.Height);
-			LinearGradientBrush brush = new LinearGradientBrush(rectangle, fromColor, toColor, mode);
-
-			graphics.FillRectangle(brush, rectangle);
+			using (LinearGradientBrush brush = new LinearGradientBrush(rectangle, fromColor, toColor, mode))
+				graphics.FillRectangle(brush, rectangle);
 		}
 		#endregion
 

@@ -206,7 +206,8 @@ namespace MoneyControlDesktop.Reports
 
         private void ProcessSaveAsFavoriteReport()
         {
-            DialogResult result = new FavoriteReportForm {StartPosition = FormStartPosition.CenterScreen}.ShowDialog();
+            DialogResult result;
+            using (var form = new FavoriteReportForm {StartPosition = FormStartPosition.CenterScreen}) result = form.ShowDialog();
             if (result == DialogResult.OK)
             {
                 ReportListControl.RefreshControl();
@@ -388,7 +389,8 @@ namespace MoneyControlDesktop.Reports
         {
             foreach (Account acct in accounts)
             {
-                list.SetItemChecked(list.FindStringExact(acct.AccountNumber), true);
+                int index = list.FindStringExact(acct.AccountNumber);
+                if (index >= 0) list.SetItemChecked(index, true);
             }
         }
 
@@ -396,7 +398,8 @@ namespace MoneyControlDesktop.Reports
         {
             foreach (Category category in categories)
             {
-                list.SetItemChecked(list.FindStringExact(category.Name), true);
+                int index = list.FindStringExact(category.Name);
+                if (index >= 0) list.SetItemChecked(index, true);
             }
         }
 
@@ -404,7 +407,8 @@ namespace MoneyControlDesktop.Reports
         {
             foreach (Payee payee in payees)
             {
-                list.SetItemChecked(list.FindStringExact(payee.Name), true);
+                int index = list.FindStringExact(payee.Name);
+                if (index >= 0) list.SetItemChecked(index, true);
             }
         }
 
