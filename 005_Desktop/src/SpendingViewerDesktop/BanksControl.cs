@@ -70,7 +70,7 @@ namespace MoneyControlDesktop
             if (DisplayEditBankFor(bank))
             {
                 BindGrid();
-                dgvBanks.Rows[Model.IndexOf(bank)].Selected = true;
+                dgvBanks.CurrentCell = dgvBanks.Rows[Model.IndexOf(bank)].Cells[0];
             }
         }
         private void dgvBanks_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
@@ -115,7 +115,7 @@ namespace MoneyControlDesktop
                 if (DisplayEditBankFor(bank))
                 {
                     BindGrid();
-                    dgvBanks.Rows[Model.IndexOf(bank)].Selected = true;
+                    dgvBanks.CurrentCell = dgvBanks.Rows[Model.IndexOf(bank)].Cells[0];
                 }
             }
         }

@@ -14,6 +14,7 @@ namespace MoneyControlDesktop.Reports
         private const string SortFormat = "{0} {1}";
         private DataSet model;
         private SortDescription sortDescription;
+        private Font footerFont;
 
         public ReportByPayeeOverYear()
         {
@@ -68,10 +69,13 @@ namespace MoneyControlDesktop.Reports
 
         private void dgvReport_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             var valueCell = dgvReport.Rows[e.RowIndex].Cells[NAME_COLUMN_HEADER].Value.ToString();
             if (Utilities.IsFooterRow(valueCell))
             {
-                e.CellStyle.Font = new Font(e.CellStyle.Font, FontStyle.Bold);
+                footerFont = footerFont ?? new Font(e.CellStyle.Font, FontStyle.Bold);
+                e.CellStyle.Font = footerFont;
             }
         }
 
