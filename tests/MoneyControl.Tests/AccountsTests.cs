@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J2 accounts (trial limit, save), J3 transactions (post, edit, remove move the balance), J4 import of bank files
+    /// Accounts (trial limit, save), transactions (post, edit, remove move the balance), import of bank files
     /// </summary>
     [TestFixture]
     public class AccountsTests

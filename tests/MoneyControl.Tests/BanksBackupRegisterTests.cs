@@ -14,7 +14,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J7 banks, J10 backup and restore, J11 registration against the licence server stand-in
+    /// Banks, backup and restore, registration against the licence server stand-in
     /// </summary>
     [TestFixture]
     public class BanksBackupRegisterTests

@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J5 categories and J6 payees, through the brokers the two tabs call
+    /// Categories and payees, through the brokers the two tabs call
     /// </summary>
     [TestFixture]
     public class CategoriesPayeesTests
@@ -53,7 +53,7 @@ namespace MoneyControl.Tests
         }
 
         [Test]
-        public void J5_SavedCategoryKeepsItsSubCategoriesAndFields()
+        public void SavedCategoryKeepsItsSubCategoriesAndFields()
         {
             Category food = NewCategory("Food", null);
             NewCategory("Groceries", food);
@@ -71,7 +71,7 @@ namespace MoneyControl.Tests
         }
 
         [Test]
-        public void J5_RemovedCategoryHandsItsTransactionsAndPayeesToUnAssigned()
+        public void RemovedCategoryHandsItsTransactionsAndPayeesToUnAssigned()
         {
             Category fuel = NewCategory("Fuel", null);
             Category diesel = NewCategory("Diesel", fuel);
@@ -84,14 +84,14 @@ namespace MoneyControl.Tests
 
             Assert.IsNull(new CategoryBroker().CategoryWith(fuel.Oid));
             Assert.IsNull(new CategoryBroker().CategoryWith(diesel.Oid), "its sub-categories go with it");
-            Category unAssigned = new CategoryBroker().UnAssingedCategory();
+            Category unAssigned = new CategoryBroker().UnAssignedCategory();
             Assert.IsTrue(unAssigned.IsReserved());
             Assert.AreEqual(2, new TransactionBroker().TransactionsFor(unAssigned).Count);
             CollectionAssert.AreEqual(new[] { unAssigned, unAssigned }, new PayeeBroker().AllPayees().Select(p => p.Category));
         }
 
         [Test]
-        public void J6_PayeeCategoryReachesItsUnassignedTransactions()
+        public void PayeeCategoryReachesItsUnassignedTransactions()
         {
             Import("SAMSCLUB", -54.20m, 15);
             Import("SAMSCLUB", -12.00m, 16);
@@ -108,7 +108,7 @@ namespace MoneyControl.Tests
 
         // one session from posting to removal, as the program keeps it: a transaction saved again counts its amount once
         [Test]
-        public void J5_J6_SavingTransactionsAgainInOneRunKeepsTheBalance()
+        public void SavingTransactionsAgainInOneRunKeepsTheBalance()
         {
             Category tools = NewCategory("Tools", null);
             Import("HARDWARE", -20m, 10);
@@ -130,11 +130,11 @@ namespace MoneyControl.Tests
             Assert.AreEqual(-47m, account.Balance);
             new CategoryBroker().RemoveCategory(tools);
             Assert.AreEqual(-47m, account.Balance);
-            Assert.AreEqual(3, new TransactionBroker().TransactionsFor(new CategoryBroker().UnAssingedCategory()).Count);
+            Assert.AreEqual(3, new TransactionBroker().TransactionsFor(new CategoryBroker().UnAssignedCategory()).Count);
         }
 
         [Test]
-        public void J6_RemovedPayeeLeavesTheCategoryItGaveInOneRun()
+        public void RemovedPayeeLeavesTheCategoryItGaveInOneRun()
         {
             Transaction shop = Import("SHOP B", -7m, 10);
             Category food = NewCategory("Food", null);
@@ -146,7 +146,7 @@ namespace MoneyControl.Tests
         }
 
         [Test]
-        public void J6_RemovedPayeeLeavesItsTransactionsWithTheirAmounts()
+        public void RemovedPayeeLeavesItsTransactionsWithTheirAmounts()
         {
             Transaction shell = Import("SHELL", -40m, 20);
             Reload();

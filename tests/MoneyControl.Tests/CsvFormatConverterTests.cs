@@ -31,7 +31,7 @@ namespace MoneyControl.FormatConvertService
         public void TestTransactionsFrom()
         {
             byte[]
-                qifData = null;
+                csvData = null;
 
             List<Transaction>
                 transactions = null;
@@ -39,10 +39,10 @@ namespace MoneyControl.FormatConvertService
             using (FileStream fileStream = File.OpenRead("Transactions.csv"))
             {
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
-                    qifData = binaryReader.ReadBytes((int)fileStream.Length);
+                    csvData = binaryReader.ReadBytes((int)fileStream.Length);
             }
             using (CsvFormatConverter formatConverter = new CsvFormatConverter())
-                transactions = formatConverter.BinaryToTransactions(qifData);
+                transactions = formatConverter.BinaryToTransactions(csvData);
             
             
             TransactionBroker

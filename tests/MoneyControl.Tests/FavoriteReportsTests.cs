@@ -11,7 +11,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J9: a favourite report keeps its criteria (entities loaded by NHibernate) through the database and a restart
+    /// A favourite report keeps its criteria (entities loaded by NHibernate) through the database and a restart
     /// </summary>
     [TestFixture]
     public class FavoriteReportsTests

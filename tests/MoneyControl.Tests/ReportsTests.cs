@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J8: the reports of ReportBroker on seeded data, and the criteria that narrow them
+    /// The reports of ReportBroker on seeded data, and the criteria that narrow them
     /// </summary>
     [TestFixture]
     public class ReportsTests
@@ -43,7 +43,7 @@ namespace MoneyControl.Tests
             Post(checking, employer, salary, "2023-02-28", 2000);
             Post(savings, bistro, dining, "2023-03-03", -40);
             Post(checking, market, groceries, "2023-03-09", -60);
-            Post(savings, null, new CategoryBroker().UnAssingedCategory(), "2023-03-15", -10);
+            Post(savings, null, new CategoryBroker().UnAssignedCategory(), "2023-03-15", -10);
         }
 
         [Test]

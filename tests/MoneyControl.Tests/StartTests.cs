@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace MoneyControl.Tests
 {
     /// <summary>
-    /// J1: first start makes the database and a trial licence; later starts read it back
+    /// First start makes the database and a trial licence; later starts read it back
     /// </summary>
     [TestFixture]
     public class StartTests
@@ -15,7 +15,7 @@ namespace MoneyControl.Tests
         public void FirstStartMakesSchemaAndTrialLicenceThatLaterStartsReadBack()
         {
             TestDatabase.Fresh();
-            Assert.AreEqual("UnAssigned", new CategoryBroker().UnAssingedCategory().Name);
+            Assert.AreEqual("UnAssigned", new CategoryBroker().UnAssignedCategory().Name);
             Assert.IsNotEmpty(new TypeOfAccountGroupBroker().ActiveGroups());
             Assert.IsNull(new LicenseBroker().GetLicense());
 

@@ -69,7 +69,7 @@ namespace Framework.Domain
             _domain = domain;
         }
 
-        public T ParentCategory
+        public T Domain
         {
             get { return _domain; }
         }

@@ -10,7 +10,7 @@ namespace Framework.Utilities.DataColumn
     }
 }
 
-namespace Framework.Utilities.EnufimeratingDescription
+namespace Framework.Utilities.EnumeratingDescription
 {
     [AttributeUsage(AttributeTargets.Field)]
     public class EnumDescriptionAttribute : Attribute

@@ -1,6 +1,6 @@
 using System;
 using Framework.Utilities.DataColumn;
-using Framework.Utilities.EnufimeratingDescription;
+using Framework.Utilities.EnumeratingDescription;
 
 namespace MoneyControl.Domain
 {

@@ -112,13 +112,13 @@ namespace MoneyControl.Domain
         {
             DateTime curWeek = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-(int)DateTime.Now.DayOfWeek);
 
-            DateTime sundayPrevWeek = curWeek.AddDays(-1);
+            DateTime lastDayOfPrevWeek = curWeek.AddDays(-1);
 
-            DateTime previousWeek = sundayPrevWeek.AddDays(weekRelativeIndex * 7 + 1); // Week previous/next
+            DateTime weekStart = lastDayOfPrevWeek.AddDays(weekRelativeIndex * 7 + 1); // Week previous/next
 
-            DateTime sundayPreviousWeek = previousWeek.AddDays(6);
+            DateTime weekEnd = weekStart.AddDays(6);
 
-            return new DateRange(previousWeek, sundayPreviousWeek);
+            return new DateRange(weekStart, weekEnd);
         }
 
         private static DateRange YearDateRange(int yearRelativeIndex, int noOfYears)
@@ -143,13 +143,13 @@ namespace MoneyControl.Domain
             return new DateRange(startdate, enddate);
         }
 
-        private static DateRange QuarterDateRange(int currentIndex)
+        private static DateRange QuarterDateRange(int quarterRelativeIndex)
         {
             int quotient = (int)Math.Ceiling((decimal)DateTime.Now.Month / 3) - 1;
 
             DateTime dCurrentYMD = new DateTime(DateTime.Now.Year, 1, 1);
 
-            DateTime startDate = dCurrentYMD.AddMonths(3 * quotient).AddMonths(currentIndex * 3);
+            DateTime startDate = dCurrentYMD.AddMonths(3 * quotient).AddMonths(quarterRelativeIndex * 3);
             DateTime endDate = startDate.AddMonths(3).AddDays(-1);
 
             return new DateRange(startDate, endDate);

@@ -166,8 +166,7 @@ namespace MoneyControl.Domain
             using (MemoryStream ms = new MemoryStream(binary))
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                object obj = bf.Deserialize(ms);
-                rc = obj as ReportCriteria;
+                rc = bf.Deserialize(ms) as ReportCriteria;
             }
             return rc;
         }

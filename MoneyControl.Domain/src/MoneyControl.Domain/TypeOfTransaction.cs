@@ -1,5 +1,5 @@
 using Framework.Utilities.DataColumn;
-using Framework.Utilities.EnufimeratingDescription;
+using Framework.Utilities.EnumeratingDescription;
 
 namespace MoneyControl.Domain
 {

@@ -98,8 +98,7 @@ namespace MoneyControl.FormatConvertService
 
         protected Payee PayeeWith(string payeeDetails)
         {
-            PayeeBroker payeeBroker = new PayeeBroker();
-            return payeeBroker.PayeeMatching(payeeDetails);
+            return new PayeeBroker().PayeeMatching(payeeDetails);
         }
 
         protected virtual string ReadBlock()

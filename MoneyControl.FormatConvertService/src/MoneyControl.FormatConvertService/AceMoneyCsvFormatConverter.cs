@@ -46,7 +46,7 @@ namespace MoneyControl.FormatConvertService
                     categoryData = dataArray[3].TrimDoubleQuotes();
                 if (categoryData != String.Empty)
                 {
-                    categoryData = categoryData.Replace(":", "->");
+                    categoryData = categoryData.Replace(":", Category.SEPARATOR);
                     transaction.SetCategory(new CategoryBroker().CategoryMatchingDisplayString(categoryData));
                 }
 

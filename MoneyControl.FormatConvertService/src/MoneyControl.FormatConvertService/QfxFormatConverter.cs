@@ -35,8 +35,7 @@ namespace MoneyControl.FormatConvertService
                 month = raw.Substring(4, 2),
                 day = raw.Substring(6, 2);
 
-            DateTime dateTime = new DateTime(int.Parse(year), int.Parse(month), int.Parse(day));
-            return dateTime;
+            return new DateTime(int.Parse(year), int.Parse(month), int.Parse(day));
         }
 
         #endregion

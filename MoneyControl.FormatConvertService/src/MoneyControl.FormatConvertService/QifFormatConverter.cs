@@ -76,11 +76,11 @@ namespace MoneyControl.FormatConvertService
             return string.Empty;
         }
 
-        private string FieldDataFor(char firstCharater, List<string>  blockLines)
+        private string FieldDataFor(char firstCharacter, List<string>  blockLines)
         {
             foreach (string qifLine in blockLines)
             {
-                if (qifLine[0].Equals(firstCharater))
+                if (qifLine[0].Equals(firstCharacter))
                     return qifLine.Substring(1).Replace(COMMA_SEPARATOR.ToString(), "");
             }
             return String.Empty;

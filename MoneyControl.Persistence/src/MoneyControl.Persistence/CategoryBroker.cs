@@ -8,7 +8,7 @@ namespace MoneyControl.Persistence
 {
     public class CategoryBroker : AbstractRepository<Category>
     {
-        public List<Category> AllCategoriesNoHeirarchy()
+        public List<Category> AllCategoriesNoHierarchy()
         {
             List<Category> allCategories = AllCategories();
             var cats=new List<Category>();
@@ -46,7 +46,7 @@ namespace MoneyControl.Persistence
 
         public Category CategoryMatchingDisplayString(string displayString)
         {
-            var categoryNames = displayString.Split(new string[]{"->"},System.StringSplitOptions.None);
+            var categoryNames = displayString.Split(new string[]{Category.SEPARATOR},System.StringSplitOptions.None);
             Category currentCategory = null;
             Category parentCategory = null;
             Execute(() => 
@@ -70,9 +70,9 @@ namespace MoneyControl.Persistence
             return currentCategory;
         }
 
-        public Category UnAssingedCategory()
+        public Category UnAssignedCategory()
         {
-            return UnitOfWork.Current.CurrentSession.Query<Category>().First(c => c.Name == "UnAssigned");
+            return UnitOfWork.Current.CurrentSession.Query<Category>().First(c => c.Name == Category.UN_ASSIGNED_CATEGORY_NAME);
         }
 
         public void SaveCategory(Category category)
@@ -108,7 +108,7 @@ namespace MoneyControl.Persistence
                 var transactionBroker = new TransactionBroker(false);
                 List<Transaction> transactions = transactionBroker.TransactionsFor(category);
                 var categoryBroker = new CategoryBroker(false);
-                Category unAssignedCategory = categoryBroker.UnAssingedCategory();
+                Category unAssignedCategory = categoryBroker.UnAssignedCategory();
                 transactions.ForEach(t=>
                                          {
                                              t.SetCategory(unAssignedCategory);

@@ -86,7 +86,7 @@ namespace MoneyControl.Persistence
         private Payee NewPayeeFrom(string details)
         {
             var payee=new Payee {Name = details };
-            payee.SetCategory(new CategoryBroker(false).CategoryMatchingDisplayString("UnAssigned"));
+            payee.SetCategory(new CategoryBroker(false).CategoryMatchingDisplayString(Category.UN_ASSIGNED_CATEGORY_NAME));
             var payeeBroker = new PayeeBroker(false);
             payeeBroker.Save(payee);
             return payee;

@@ -136,7 +136,7 @@ namespace MoneyControl.Persistence
                                                   
             var totalDays = Math.Ceiling(1d * criteria.DateRange.DaysInRange() / 30d) * 30d;
 
-           var query1 = query.Select(g => new
+           var budgetsWithTransactions = query.Select(g => new
                                        {
                                            CategoryName = g.Key.Name,
                                            Oid = g.Key.Oid,
@@ -144,7 +144,7 @@ namespace MoneyControl.Persistence
                                            Actual = g.Sum(t => t.Income) + g.Sum(t => t.Expense)
                                        });
 
-           var query2 = categories.Select(c => new
+           var budgetsWithoutTransactions = categories.Select(c => new
                                                {
                                                    CategoryName = c.Name,
                                                    Oid = c.Oid,
@@ -162,7 +162,7 @@ namespace MoneyControl.Persistence
             result.Tables.Add(table);
 
             
-            query1.ForEach(r =>
+            budgetsWithTransactions.ForEach(r =>
                            {
                                var row = table.NewRow();
                                row["CategoryName"] = r.CategoryName;
@@ -173,7 +173,7 @@ namespace MoneyControl.Persistence
                                table.Rows.Add(row);
                            });
 
-            query2.ForEach(r =>
+            budgetsWithoutTransactions.ForEach(r =>
             {
                 var row = table.NewRow();
                 row["CategoryName"] = r.CategoryName;
@@ -190,20 +190,20 @@ namespace MoneyControl.Persistence
 
         public DataSet ReportByCategoriesFor(ReportCriteria criteria)
         {
-            var query = new TransactionBroker().TransactionsFor(criteria).ToList();
-            return CategoryReportDataSet(query, criteria);
+            var transactions = new TransactionBroker().TransactionsFor(criteria).ToList();
+            return CategoryReportDataSet(transactions, criteria);
         }
 
-        private DataSet CategoryReportDataSet(IEnumerable<Transaction> query, ReportCriteria criteria)
+        private DataSet CategoryReportDataSet(IEnumerable<Transaction> transactions, ReportCriteria criteria)
         {
             var byCategory = criteria.ParentCategory == null
-                ? query.GroupBy(t => new DomainForEquality<Category>(t.Category.Parent ?? t.Category))
-                : query.GroupBy(t => new DomainForEquality<Category>(t.Category));
+                ? transactions.GroupBy(t => new DomainForEquality<Category>(t.Category.Parent ?? t.Category))
+                : transactions.GroupBy(t => new DomainForEquality<Category>(t.Category));
 
             var rawData = byCategory.Select(g => new
                                                  {
-                                                     Name = g.Key.ParentCategory.Name,
-                                                     Oid = g.Key.ParentCategory.Oid,
+                                                     Name = g.Key.Domain.Name,
+                                                     Oid = g.Key.Domain.Oid,
                                                      TranCount = g.Count(),
                                                      Expense = g.Sum(v => v.Expense),
                                                      Income = g.Sum(v => v.Income)
@@ -261,8 +261,8 @@ namespace MoneyControl.Persistence
             categories.ForEach(g =>
             {
                 var row = table.NewRow();
-                row["OID"] = g.Key.ParentCategory.Oid;
-                row["Name"] = g.Key.ParentCategory.Name;
+                row["OID"] = g.Key.Domain.Oid;
+                row["Name"] = g.Key.Domain.Name;
 
                 g.GroupBy(groupByFunc)
                  .ForEach(igr =>
@@ -421,8 +421,7 @@ namespace MoneyControl.Persistence
 
         private List<SqlParameter> ReportParametersFrom(ReportCriteria criteria)
         {
-            var result = new List<SqlParameter>();
-            return result;
+            return new List<SqlParameter>();
         }
 
         #endregion

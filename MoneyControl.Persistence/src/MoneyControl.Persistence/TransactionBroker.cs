@@ -32,13 +32,13 @@ namespace MoneyControl.Persistence {
 				.ToList();
 		}
 		public List<Transaction> UnAssignedTransactionsSimilarTo(Transaction transaction) {
-			var unAssignedCategory = new CategoryBroker().UnAssingedCategory();
+			var unAssignedCategory = new CategoryBroker().UnAssignedCategory();
 			return UnitOfWork.Current.CurrentSession.Query<Transaction>()
 				.Where(t => (t.Payee == transaction.Payee && t.Category == unAssignedCategory) && t.Oid != transaction.Oid)
 				.ToList();   
 		}
 		public List<Transaction> UnAssignedTransactionsSimilarTo(Payee payee) {
-			var unAssignedCategory = new CategoryBroker().UnAssingedCategory();
+			var unAssignedCategory = new CategoryBroker().UnAssignedCategory();
 			return UnitOfWork.Current.CurrentSession.Query<Transaction>()
 				.Where(t => t.Payee == payee && t.Category == unAssignedCategory)
 				.ToList();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Framework.Utilities.EnufimeratingDescription;
+using Framework.Utilities.EnumeratingDescription;
 using MoneyControl.Domain;
 using MoneyControl.Persistence;
 

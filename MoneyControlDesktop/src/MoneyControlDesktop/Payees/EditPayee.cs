@@ -25,7 +25,7 @@ namespace MoneyControlDesktop
             txtAbbreviation.Text = payee.Abbreviation;
             txtWebSite.Text = payee.WebSite;
             txtComments.Text = payee.Comments;
-            categoryPicker.Model = payee.Category ?? new CategoryBroker().UnAssingedCategory();
+            categoryPicker.Model = payee.Category ?? new CategoryBroker().UnAssignedCategory();
             categoryPicker.UpdateView();
             txtName.Select();
         }

@@ -9,10 +9,10 @@ namespace MoneyControl.Persistence.Fluent.Mappings
         {
             Table("TypesOfAccountGroup");
 
-            Id(x => (object)x.Oid);
-            Map(x => (object)x.Description);
-            Map(x => (object)x.Ranking).Column("SortOrder");
-            Map(x => (object)x.IsActive).Column("IsEnabled");
+            Id(x => x.Oid);
+            Map(x => x.Description);
+            Map(x => x.Ranking).Column("SortOrder");
+            Map(x => x.IsActive).Column("IsEnabled");
 
             Cache.ReadWrite();
         }
