@@ -53,7 +53,7 @@ namespace MoneyControlDesktop
 
         private void cbDateRanges_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cbDateRanges.SelectedValue.ToString() != "Customized")
+            if (this.cbDateRanges.SelectedValue.ToString() != DateRangeProvider.CUSTOMIZED)
             {
                 this.SetDateControlValuesForSelectedRange();
                 this.FetchAndBindTransactions(DateRangeProvider.DateRanges[this.cbDateRanges.SelectedValue.ToString()]);

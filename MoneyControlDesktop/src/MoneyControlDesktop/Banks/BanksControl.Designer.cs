@@ -30,8 +30,8 @@ namespace MoneyControlDesktop
             this.pnlFillFill = new System.Windows.Forms.Panel();
             this.dgvBanks = new CustomDataGridViewControl();
             this.BankName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ContactNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ContactAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Abbreviation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.WebSite = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dummy = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlLeft.SuspendLayout();
             this.pnlMain.SuspendLayout();
@@ -168,8 +168,8 @@ namespace MoneyControlDesktop
             this.dgvBanks.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvBanks.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.BankName,
-            this.ContactNumber,
-            this.ContactAddress,
+            this.Abbreviation,
+            this.WebSite,
             this.Dummy});
             this.dgvBanks.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvBanks.GridColor = System.Drawing.SystemColors.InactiveBorder;
@@ -199,24 +199,24 @@ namespace MoneyControlDesktop
             this.BankName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.BankName.Width = 200;
             // 
-            // ContactNumber
+            // Abbreviation
             // 
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
-            this.ContactNumber.DefaultCellStyle = dataGridViewCellStyle4;
-            this.ContactNumber.DataPropertyName = "Abbreviation";
-            this.ContactNumber.HeaderText = "Abbreviation";
-            this.ContactNumber.Name = "ContactNumber";
-            this.ContactNumber.ReadOnly = true;
-            this.ContactNumber.Width = 150;
+            this.Abbreviation.DefaultCellStyle = dataGridViewCellStyle4;
+            this.Abbreviation.DataPropertyName = "Abbreviation";
+            this.Abbreviation.HeaderText = "Abbreviation";
+            this.Abbreviation.Name = "Abbreviation";
+            this.Abbreviation.ReadOnly = true;
+            this.Abbreviation.Width = 150;
             // 
-            // ContactAddress
+            // WebSite
             // 
-            this.ContactAddress.DataPropertyName = "WebSite";
-            this.ContactAddress.HeaderText = "Web Site";
-            this.ContactAddress.Name = "ContactAddress";
-            this.ContactAddress.ReadOnly = true;
+            this.WebSite.DataPropertyName = "WebSite";
+            this.WebSite.HeaderText = "Web Site";
+            this.WebSite.Name = "WebSite";
+            this.WebSite.ReadOnly = true;
             // 
             // Dummy
             // 
@@ -255,8 +255,8 @@ namespace MoneyControlDesktop
         private System.Windows.Forms.Panel pnlFillFill;
         private CustomDataGridViewControl dgvBanks;
         private System.Windows.Forms.DataGridViewTextBoxColumn BankName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ContactNumber;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ContactAddress;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Abbreviation;
+        private System.Windows.Forms.DataGridViewTextBoxColumn WebSite;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dummy;
     }
 }

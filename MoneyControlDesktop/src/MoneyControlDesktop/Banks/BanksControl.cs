@@ -145,13 +145,11 @@ namespace MoneyControlDesktop
         }
 
 
-        private bool DisplayEditBankFor(Bank Bank)
+        private bool DisplayEditBankFor(Bank bank)
         {
-            DialogResult result = DialogResult.Cancel;
-            EditBank.Model = Bank;
+            EditBank.Model = bank;
             EditBank.RefreshControl();
-            result = EditBank.ShowDialog();
-            return (result == DialogResult.OK);
+            return EditBank.ShowDialog() == DialogResult.OK;
         }
 
         private void BindGrid()

@@ -51,23 +51,23 @@ namespace MoneyControlDesktop {
 			graph.ColorGradient = Color.Olive;
 
 			var random = new Random();
-		    var bslice = new BarSliceCollection();
+		    var barSlices = new BarSliceCollection();
 			
 			foreach (DataRow row in source.Rows) {
 				if (!Utilities.IsFooterRow(row[nameColumn].ToString())) {
 				    var color = Color.FromArgb(random.Next(255), random.Next(255), random.Next(255));
-					bslice.Add(new BarSlice(pieSliceDataFor(row), color, pieSliceTextFor(row)));
+					barSlices.Add(new BarSlice(pieSliceDataFor(row), color, pieSliceTextFor(row)));
 				}
 			}
 
-		    graph.BarSliceCollection = bslice;
+		    graph.BarSliceCollection = barSlices;
 		    graph.Alignment = Microsoft.Tools.Graphs.Alignment.Vertical;
 
 			return GraphRenderer.DrawGraph( graph );
 		}
 
 		private static decimal TotalPriceFrom(DataTable source) {
-			var total = (decimal)0.0;
+			var total = 0m;
 
 			foreach (DataRow row in source.Rows) {
 				total += RowTotalFrom(row);

@@ -74,8 +74,8 @@ namespace MoneyControlDesktop {
                 col.HeaderCell.SortGlyphDirection = SortOrder.None;
             }
 
-            DataGridViewColumn dcol = gridView.Columns[sortDescription.Property];
-            dcol.HeaderCell.SortGlyphDirection = sortDescription.SortOrder == DomainSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
+            DataGridViewColumn sortedColumn = gridView.Columns[sortDescription.Property];
+            sortedColumn.HeaderCell.SortGlyphDirection = sortDescription.SortOrder == DomainSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
         }
 
         public static bool ColumnHasMoneyValue(DataGridViewColumn column) {

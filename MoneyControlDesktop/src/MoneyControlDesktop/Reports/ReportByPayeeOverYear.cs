@@ -71,8 +71,8 @@ namespace MoneyControlDesktop.Reports
         {
             if (e.RowIndex < 0)
                 return;
-            var valueCell = dgvReport.Rows[e.RowIndex].Cells[NAME_COLUMN_HEADER].Value.ToString();
-            if (Utilities.IsFooterRow(valueCell))
+            var rowName = dgvReport.Rows[e.RowIndex].Cells[NAME_COLUMN_HEADER].Value.ToString();
+            if (Utilities.IsFooterRow(rowName))
             {
                 footerFont = footerFont ?? new Font(e.CellStyle.Font, FontStyle.Bold);
                 e.CellStyle.Font = footerFont;
@@ -97,11 +97,7 @@ namespace MoneyControlDesktop.Reports
         public void RefreshReport()
         {
             var reportBroker = new ReportBroker();
-            DataSet model = null;
-
-            model = reportBroker.ReportByPayeesOverYearsFor(SessionHandler.Report.Criteria);
-
-            this.Model = model;
+            this.Model = reportBroker.ReportByPayeesOverYearsFor(SessionHandler.Report.Criteria);
             this.dgvReport.DataSource = null;
             this.SortDescription = new SortDescription(NAME_COLUMN_HEADER, DomainSortOrder.Descending);
             this.SortAndBindDataSourceToGrid();

@@ -36,7 +36,7 @@ namespace MoneyControlDesktop.Reports
             this.lnkViewByCategory = new System.Windows.Forms.LinkLabel();
             this.pnlAvailableReports = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.lblBalance = new System.Windows.Forms.Label();
+            this.lblAvailableReports = new System.Windows.Forms.Label();
             this.panel4 = new System.Windows.Forms.Panel();
             this.pnlFavoriteReports = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -222,7 +222,7 @@ namespace MoneyControlDesktop.Reports
             this.panel1.BackColor = System.Drawing.Color.Gainsboro;
             this.panel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel1.BackgroundImage")));
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.panel1.Controls.Add(this.lblBalance);
+            this.panel1.Controls.Add(this.lblAvailableReports);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -230,17 +230,17 @@ namespace MoneyControlDesktop.Reports
             this.panel1.TabIndex = 10;
             this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlBorder_Paint);
             // 
-            // lblBalance
+            // lblAvailableReports
             // 
-            this.lblBalance.AutoSize = true;
-            this.lblBalance.BackColor = System.Drawing.Color.Transparent;
-            this.lblBalance.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBalance.Location = new System.Drawing.Point(20, 5);
-            this.lblBalance.Name = "lblBalance";
-            this.lblBalance.Size = new System.Drawing.Size(123, 14);
-            this.lblBalance.TabIndex = 2;
-            this.lblBalance.Text = "Available Reports";
-            this.lblBalance.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblAvailableReports.AutoSize = true;
+            this.lblAvailableReports.BackColor = System.Drawing.Color.Transparent;
+            this.lblAvailableReports.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAvailableReports.Location = new System.Drawing.Point(20, 5);
+            this.lblAvailableReports.Name = "lblAvailableReports";
+            this.lblAvailableReports.Size = new System.Drawing.Size(123, 14);
+            this.lblAvailableReports.TabIndex = 2;
+            this.lblAvailableReports.Text = "Available Reports";
+            this.lblAvailableReports.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // panel4
             // 
@@ -368,7 +368,7 @@ namespace MoneyControlDesktop.Reports
         private System.Windows.Forms.LinkLabel lnkViewByPayeeOverMonths;
         private System.Windows.Forms.LinkLabel lnkViewByPayeesOverYears;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label lblBalance;
+        private System.Windows.Forms.Label lblAvailableReports;
         private System.Windows.Forms.Panel pnlAvailableReports;
         private System.Windows.Forms.Panel pnlFavoriteReports;
         private System.Windows.Forms.Panel panel3;

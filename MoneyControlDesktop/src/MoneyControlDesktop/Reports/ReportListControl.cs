@@ -122,7 +122,7 @@ namespace MoneyControlDesktop.Reports
         {
             ReportBroker broker = new ReportBroker();
 
-            List<MoneyControl.Domain.Report> reports = broker.AllFavoriteReports();
+            List<Report> reports = broker.AllFavoriteReports();
             UpdateView(reports);
 
 
@@ -141,7 +141,7 @@ namespace MoneyControlDesktop.Reports
         {
             if (this.ReportSelectedEvent != null)
             {
-                Report report = new MoneyControl.Domain.Report();
+                Report report = new Report();
                 report.ReportType = reportType;
                 report.Criteria = null;
                 this.ReportSelectedEvent(report);

@@ -141,7 +141,7 @@ namespace MoneyControlDesktop.Reports
 
         private void cbDateRanges_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbDateRanges.SelectedValue.ToString() != "Customized")
+            if (cbDateRanges.SelectedValue.ToString() != DateRangeProvider.CUSTOMIZED)
             {
                 SetDatePickerValues(DateRangeProvider.DateRanges[cbDateRanges.SelectedValue.ToString()]);
             }
@@ -288,19 +288,19 @@ namespace MoneyControlDesktop.Reports
 
         private void DisplaySubCategoryReportControl()
         {
-            ((IReportControl) ReportBySubCategory).RefreshReport();
+            ReportBySubCategory.RefreshReport();
             ShowControl(ReportBySubCategory);
         }
 
         private void DisplaySubCategoryOverMonthReportControl()
         {
-            ((IReportControl) ReportBySubCategoryOverMonth).RefreshReport();
+            ReportBySubCategoryOverMonth.RefreshReport();
             ShowControl(ReportBySubCategoryOverMonth);
         }
 
         private void DisplaySubCategoryOverYearReportControl()
         {
-            ((IReportControl) ReportBySubCategoryOverYear).RefreshReport();
+            ReportBySubCategoryOverYear.RefreshReport();
             ShowControl(ReportBySubCategoryOverYear);
         }
 
@@ -354,7 +354,7 @@ namespace MoneyControlDesktop.Reports
 
             cbDateRanges.SelectedValue = criteria.DateRangeDescription;
             DateRange range =
-                cbDateRanges.SelectedValue.ToString() == "Customized"
+                cbDateRanges.SelectedValue.ToString() == DateRangeProvider.CUSTOMIZED
                     ? criteria.DateRange
                     : DateRangeProvider.DateRanges[cbDateRanges.SelectedValue.ToString()];
             dtpFromDate.Text = range.StartDate.ToShortDateString();
@@ -426,11 +426,11 @@ namespace MoneyControlDesktop.Reports
                * Utility method to toggle all items in a CheckedListBox at once
                **/
 
-        private void ToggleAllItems(CheckedListBox list, bool flag)
+        private void ToggleAllItems(CheckedListBox list, bool isChecked)
         {
             for (int i = 0; i < list.Items.Count; i++)
             {
-                list.SetItemChecked(i, flag);
+                list.SetItemChecked(i, isChecked);
             }
         }
 
@@ -465,7 +465,7 @@ namespace MoneyControlDesktop.Reports
             cbDateRanges.ValueMember = "Key";
             cbDateRanges.DataSource =
                 new List<KeyValuePair<string, DateRange>>(DateRangeProvider.DateRanges);
-            cbDateRanges.SelectedValue = "Current Month";
+            cbDateRanges.SelectedValue = DateRangeProvider.CURRENT_MONTH;
         }
 
         #endregion
@@ -499,44 +499,44 @@ namespace MoneyControlDesktop.Reports
             {
                 case ReportTypes.Transactions:
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Current Month";
+                    cbDateRanges.SelectedValue = DateRangeProvider.CURRENT_MONTH;
                     break;
                 case ReportTypes.Budget:
-                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
+                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == DateRangeProvider.ALL));
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Current Month";
+                    cbDateRanges.SelectedValue = DateRangeProvider.CURRENT_MONTH;
                     break;
                 case ReportTypes.CategoryOverMonths:
-                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
+                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == DateRangeProvider.ALL));
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Three Months";
+                    cbDateRanges.SelectedValue = DateRangeProvider.LAST_3_MONTHS;
                     break;
                 case ReportTypes.CategoryOverYears:
-                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
+                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == DateRangeProvider.ALL));
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "3 Years";
+                    cbDateRanges.SelectedValue = DateRangeProvider.LAST_3_YEARS;
                     break;
                 case ReportTypes.Month:
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Three Months";
+                    cbDateRanges.SelectedValue = DateRangeProvider.LAST_3_MONTHS;
                     break;
                 case ReportTypes.Payee:
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Current Month";
+                    cbDateRanges.SelectedValue = DateRangeProvider.CURRENT_MONTH;
                     break;
                 case ReportTypes.PayeeOverMonths:
-                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
+                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == DateRangeProvider.ALL));
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Three Months";
+                    cbDateRanges.SelectedValue = DateRangeProvider.LAST_3_MONTHS;
                     break;
                 case ReportTypes.PayeeOverYears:
-                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == "All"));
+                    dateRanges.Remove(dateRanges.Find(pair => pair.Key == DateRangeProvider.ALL));
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "3 Years";
+                    cbDateRanges.SelectedValue = DateRangeProvider.LAST_3_YEARS;
                     break;
                 default:
                     cbDateRanges.DataSource = dateRanges;
-                    cbDateRanges.SelectedValue = "Current Month";
+                    cbDateRanges.SelectedValue = DateRangeProvider.CURRENT_MONTH;
                     break;
             }
             SetDatePickerValues(DateRangeProvider.DateRanges[cbDateRanges.SelectedValue.ToString()]);
