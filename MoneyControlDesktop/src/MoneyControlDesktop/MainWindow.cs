@@ -941,11 +941,11 @@ namespace MoneyControlDesktop
 		/// <param name="e"></param>
 		private void tbToolBarButton_Click(object sender, EventArgs e)
 		{
-			ToolStripButton menuItem = (ToolStripButton)sender;
+			ToolStripButton button = (ToolStripButton)sender;
 
-			if (menuItem.Tag != null)
+			if (button.Tag != null)
 			{
-				Command command = (Command)menuItem.Tag;
+				Command command = (Command)button.Tag;
 				command.Execute();
 			}
 		}
@@ -994,7 +994,7 @@ namespace MoneyControlDesktop
 		#endregion
 
 		#region transactions filter events
-        private void transactionsFilter_BackToAccountList(object sender, EventArgs e)
+        private void AccountTransactions_BackToAccountList(object sender, EventArgs e)
 		{
 			LoadAccountList();
 		}
@@ -1009,9 +1009,9 @@ namespace MoneyControlDesktop
 		#region tbBack_Click
 		private void tbBack_Click(object sender, EventArgs e)
 		{
-			object o = SessionHandler.Navigation.Pop();
+			object control = SessionHandler.Navigation.Pop();
 
-			((ITabControl)pnlReports.Controls[0]).BackButtonClick(o);
+			((ITabControl)pnlReports.Controls[0]).BackButtonClick(control);
 		}
 		#endregion
 
@@ -1163,32 +1163,32 @@ namespace MoneyControlDesktop
 		#region Tab button events
 		private void cmdDashboard_Click(object sender, EventArgs e)
 		{
-			SelectedTab(0);
+			SelectedTab(UITabs.Banking);
 		}
 
 		private void btnBanking_Click(object sender, EventArgs e)
 		{
-			SelectedTab(0);
+			SelectedTab(UITabs.Banking);
 		}
 
 		private void btnReports_Click(object sender, EventArgs e)
 		{
-			SelectedTab(1);
+			SelectedTab(UITabs.Reports);
 		}
 
 		private void btnCategories_Click(object sender, EventArgs e)
 		{
-			SelectedTab(2);
+			SelectedTab(UITabs.Categories);
 		}
 
 		private void btnPayees_Click(object sender, EventArgs e)
 		{
-			SelectedTab(3);
+			SelectedTab(UITabs.Payees);
 		}
 
 		private void cmdBanks_Click(object sender, EventArgs e)
 		{
-			SelectedTab(4);
+			SelectedTab(UITabs.Banks);
 		}
 
 		private void btnTab_MouseEnter(object sender, EventArgs e)
@@ -1213,30 +1213,30 @@ namespace MoneyControlDesktop
 		#region TransitionModel events
 		private void TransitionModel_SelectTabEvent(UITabs tabToSelect)
 		{
-			SelectedTab((int)tabToSelect);
+			SelectedTab(tabToSelect);
 		}
 		#endregion
 
 		#region SelectedTab
-		private void SelectedTab(int index)
+		private void SelectedTab(UITabs tab)
 		{
 			HideAllPanels();
 
-			switch (index)
+			switch (tab)
 			{
-                case 0: 
+                case UITabs.Banking: 
                     LoadAccountList();
                     break;
-				case 1: 
+				case UITabs.Reports: 
 					LoadReports();
 					break;
-				case 2: 
+				case UITabs.Categories: 
 					LoadCategories();
 					break;
-				case 3: 
+				case UITabs.Payees: 
 					LoadPayees();
 					break;
-				case 4:
+				case UITabs.Banks:
 					LoadBanks();
 					break;
 			}
@@ -1547,7 +1547,7 @@ namespace MoneyControlDesktop
 			LoadPayees();
 			LoadBanks();
 			LoadReports();
-			SelectedTab(0);
+			SelectedTab(UITabs.Banking);
 		}
 		#endregion
 
@@ -1576,7 +1576,7 @@ namespace MoneyControlDesktop
 
             this.AccountTransactions = new AccountTransactions();
             this.AccountTransactions.Dock = DockStyle.Fill;
-            this.AccountTransactions.BackToAccountList += new EventHandler(transactionsFilter_BackToAccountList);
+            this.AccountTransactions.BackToAccountList += new EventHandler(AccountTransactions_BackToAccountList);
             this.AccountTransactions.AccountRemovedEvent += new EventHandler(AccountTransactions_AccountRemovedEvent);
 
             this.AccountList = new AccountList();
@@ -1619,7 +1619,7 @@ namespace MoneyControlDesktop
             SessionHandler.CommandManager.DisableEditRemoveCommands();
             
             BuildTabIndexImageMap();
-			SelectedTab(0);
+			SelectedTab(UITabs.Banking);
 		}
 		#endregion
 		
